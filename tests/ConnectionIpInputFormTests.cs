@@ -32,11 +32,31 @@ namespace CeVncConfig.Tests
 
         [Theory]
         [InlineData("10.1.2.3", "+10.1.2.3/255.255.255.255")]
-        [InlineData("10.x.300/255.255", "+10.0.0.0/255.255.0.0")]
+        [InlineData("10.1/255.255", "+10.1.0.0/255.255.0.0")]
         [InlineData("0.0.0.0/255.255.255.0", "+0.0.0.0/0.0.0.0")]
         public void OkNormalisesAddressAndMask(string text, string expected)
         {
             Assert.Equal(expected, Enter("radioButton_Allow", text).hostIpString);
+        }
+
+        [Theory]
+        [InlineData("abc")]
+        [InlineData("10.1.2.3/255.255.300")]
+        public void OkRefusesAnOctetThatIsNoByte(string text)
+        {
+            Timer timer = new Timer();
+            timer.Tick += (sender, e) =>
+            {
+                timer.Stop();
+                Application.OpenForms[Application.OpenForms.Count - 1].Close();
+            };
+            timer.Start();
+
+            ConnectionIpInputForm form = Enter("radioButton_Allow", text);
+
+            Assert.False(timer.Enabled);
+            Assert.Equal("", form.hostIpString);
+            Assert.True(form.Visible);
         }
 
         [Fact]
@@ -47,6 +67,8 @@ namespace CeVncConfig.Tests
             form.Show();
 
             Assert.Equal("10.0.0.0/255.0.0.0", form.Controls["textBox_HostIp"].Text);
+            Assert.True(((RadioButton)form.Controls["radioButton_Deny"]).Checked);
+            Assert.False(((RadioButton)form.Controls["radioButton_Allow"]).Checked);
 
             ((Button)form.Controls["button_Close"]).PerformClick();
             Assert.Equal(DialogResult.Cancel, form.DialogResult);

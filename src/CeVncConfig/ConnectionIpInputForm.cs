@@ -21,6 +21,8 @@ namespace CeVncConfig
             if( hostIpString.Length > 1 )
             {
                 textBox_HostIp.Text = hostIpString.Substring(1) ;
+                radioButton_Deny.Checked = hostIpString[0] == '-' ;
+                radioButton_Query.Checked = hostIpString[0] == '?' ;
             }
 
         }
@@ -63,6 +65,7 @@ namespace CeVncConfig
                 }
                 catch
                 {
+                    throw new FormatException("\"" + tmp + "\" is not a number from 0 to 255.");
                 }
             }
 
@@ -106,6 +109,7 @@ namespace CeVncConfig
                 }
                 catch
                 {
+                    throw new FormatException("\"" + tmp + "\" is not a number from 0 to 255.");
                 }
             }
 
@@ -146,7 +150,15 @@ namespace CeVncConfig
             }
             else
             {
-                hostIpString = getHostIpString(textBox_HostIp.Text);
+                try
+                {
+                    hostIpString = getHostIpString(textBox_HostIp.Text);
+                }
+                catch( FormatException ex )
+                {
+                    MessageBox.Show("Please input a valid Host IP address. " + ex.Message);
+                    return;
+                }
 
                 this.DialogResult = DialogResult.OK;
                 this.Close();
