@@ -113,7 +113,7 @@ namespace CeVncConfig
                 }
             }
 
-            return string.Format("{0}.{1}.{2}.{3}", (Byte)ip[0], (Byte)ip[1], (Byte)ip[2], (Byte)ip[3]);
+            return string.Format("{0}.{1}.{2}.{3}", ip[0], ip[1], ip[2], ip[3]);
         }
 
 
