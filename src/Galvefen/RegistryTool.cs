@@ -94,17 +94,17 @@ namespace Galvefen
             if (set_value == null)
                 return;
 
-            RegistryKey key2;
+            RegistryKey regkey;
 
-            string regKey = string.Format("{0}\\{1}", app_name, sub_name);
+            string subkey = string.Format("{0}\\{1}", app_name, sub_name);
 
-            key2 = key1.CreateSubKey(regKey);
+            regkey = key1.CreateSubKey(subkey);
 
-            if (key2 != null)
+            if (regkey != null)
             {
-                key2.SetValue(item, set_value);
-                key2.Flush();
-                key2.Close();
+                regkey.SetValue(item, set_value);
+                regkey.Flush();
+                regkey.Close();
             }
         }
 
@@ -115,23 +115,23 @@ namespace Galvefen
 
         public static void DeleteSubKeyValue(RegistryKey key1, string app_name, string sub_name, string item)
         {
-            RegistryKey key2;
+            RegistryKey regkey;
 
-            string regKey = string.Format("{0}\\{1}", app_name, sub_name);
+            string subkey = string.Format("{0}\\{1}", app_name, sub_name);
 
-            key2 = key1.OpenSubKey(regKey, true);
+            regkey = key1.OpenSubKey(subkey, true);
 
-            if (key2 != null)
+            if (regkey != null)
             {
-                object retV = key2.GetValue(item);
+                object get_value = regkey.GetValue(item);
 
-                if (retV != null)
+                if (get_value != null)
                 {
-                    key2.DeleteValue(item);
+                    regkey.DeleteValue(item);
 
                 }
 
-                key2.Close();
+                regkey.Close();
             }
         }
 
